@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Switches enemy firing on while a "Player"-tagged collider is inside this trigger.
+/// </summary>
+public class ShootON : MonoBehaviour
+{
+
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+    }
+    void OnTriggerEnter(Collider col)
+    {
+        if (col.gameObject.tag == "Player")
+        {
+            // Static, so every shooter reading it is affected.
+            EnemyShoot.chalao = true;
+        }
+    }
+    void OnTriggerExit(Collider col)
+    {
+        if (col.gameObject.tag == "Player")
+        {
+            EnemyShoot.chalao = false;
+        }
+    }
+}
