@@ -63,7 +63,7 @@ public class EnmyLife : MonoBehaviour {
 			Enemy.SetBool("death",true);
 			Enemy.SetBool("idle",false);
 
-			EnemyRobot.GetComponent<BotNormalShooting>().enabled = false;
+			EnemyRobot.GetComponent<NewShoot>().enabled = false;
 			
 
 			StartCoroutine("Complete");

@@ -374,44 +374,44 @@ public class Genral : MonoBehaviour
 		// The level goal is reached when both kill counters match the level's pair of targets, for
 		// example level 5 needs 3 and 2. These stay true every frame until Complete resets
 		// BasicAI2.counter, so Complete is started again on each of those frames for 3 seconds.
-		if(BasicAI2.counter == 1 && EnemyPuch.counter == 1  && Application.loadedLevel == 2)
+		if(BasicAI2.counter == 1 && EnmyLife.Counter == 1  && Application.loadedLevel == 2)
 		{
 			StartCoroutine ("Complete");
 
 		}
-		if(BasicAI2.counter == 2 && EnemyPuch.counter == 1  && Application.loadedLevel == 3)
+		if(BasicAI2.counter == 2 && EnmyLife.Counter == 1  && Application.loadedLevel == 3)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 2 && EnemyPuch.counter == 2  && Application.loadedLevel == 4)
+		if(BasicAI2.counter == 2 && EnmyLife.Counter == 2  && Application.loadedLevel == 4)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 3 && EnemyPuch.counter == 2  && Application.loadedLevel == 5)
+		if(BasicAI2.counter == 3 && EnmyLife.Counter == 2  && Application.loadedLevel == 5)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 3 && EnemyPuch.counter == 3  && Application.loadedLevel == 6)
+		if(BasicAI2.counter == 3 && EnmyLife.Counter == 3  && Application.loadedLevel == 6)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 4 && EnemyPuch.counter == 3  && Application.loadedLevel == 7)
+		if(BasicAI2.counter == 4 && EnmyLife.Counter == 3  && Application.loadedLevel == 7)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 4 && EnemyPuch.counter == 4  && Application.loadedLevel == 8)
+		if(BasicAI2.counter == 4 && EnmyLife.Counter == 4  && Application.loadedLevel == 8)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 5 && EnemyPuch.counter == 4  && Application.loadedLevel == 9)
+		if(BasicAI2.counter == 5 && EnmyLife.Counter == 4  && Application.loadedLevel == 9)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 5 && EnemyPuch.counter == 5 && Application.loadedLevel == 10)
+		if(BasicAI2.counter == 5 && EnmyLife.Counter == 5 && Application.loadedLevel == 10)
 		{
 			StartCoroutine ("Complete");
 		}
-		if(BasicAI2.counter == 5 && EnemyPuch.counter == 5 && Application.loadedLevel == 11)
+		if(BasicAI2.counter == 5 && EnmyLife.Counter == 5 && Application.loadedLevel == 11)
 		{
 			StartCoroutine ("Complete");
 		}

@@ -52,8 +52,8 @@ public class NRange : MonoBehaviour {
 
 		Enemy.Play("idle");
 		Enemy.Stop("run");
-			fire[0].GetComponent<EnemyShoot1>().InvokeRepeating("Fire", 0.3f, 0.3f); 
-			fire[1].GetComponent<EnemyShoot1>().InvokeRepeating("Fire", 0.3f, 0.3f); 
+			fire[0].GetComponent<NewShoot1>().InvokeRepeating("Fire", 0.3f, 0.3f); 
+			fire[1].GetComponent<NewShoot1>().InvokeRepeating("Fire", 0.3f, 0.3f); 
 			Enemy.GetComponent<LookAtt>().enabled = true;
         }
     }
@@ -84,8 +84,8 @@ public class NRange : MonoBehaviour {
 			
 			// CancelInvoke with no name stops every invoke on those components, including the Fire
 			// repeat.
-			fire[0].GetComponent<EnemyShoot1>().CancelInvoke();
-			fire[1].GetComponent<EnemyShoot1>().CancelInvoke();
+			fire[0].GetComponent<NewShoot1>().CancelInvoke();
+			fire[1].GetComponent<NewShoot1>().CancelInvoke();
 			
         
 

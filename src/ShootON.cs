@@ -24,14 +24,14 @@ public class ShootON : MonoBehaviour
         if (col.gameObject.tag == "Player")
         {
             // Static, so every shooter reading it is affected.
-            EnemyShoot.chalao = true;
+            NewShoot.chalao = true;
         }
     }
     void OnTriggerExit(Collider col)
     {
         if (col.gameObject.tag == "Player")
         {
-            EnemyShoot.chalao = false;
+            NewShoot.chalao = false;
         }
     }
 }

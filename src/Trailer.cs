@@ -88,9 +88,9 @@ public class Trailer : MonoBehaviour {
         yield return new WaitForSeconds(3f);
 
         // CancelInvoke stops only Invoke calls on those shooters, not their coroutines.
-        RobotShooting.GetComponent<EnemyShoot1>().CancelInvoke();
-        DogShooting.GetComponent<EnemyShoot1>().CancelInvoke();
-        DogShooting2.GetComponent<EnemyShoot1>().CancelInvoke();
+        RobotShooting.GetComponent<NewShoot1>().CancelInvoke();
+        DogShooting.GetComponent<NewShoot1>().CancelInvoke();
+        DogShooting2.GetComponent<NewShoot1>().CancelInvoke();
         
         
         Enemy[0].GetComponent<Animation>().Play("death");
