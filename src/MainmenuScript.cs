@@ -69,6 +69,7 @@ public class MainmenuScript : MonoBehaviour
 		Loadingpanel.SetActive (true);
 		// Stored for load, which passes it to Application.LoadLevel after three seconds.
 		count = level;
+		StartCoroutine ("load");
 
 		
 			

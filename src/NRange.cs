@@ -86,6 +86,7 @@ public class NRange : MonoBehaviour {
 			// repeat.
 			fire[0].GetComponent<NewShoot1>().CancelInvoke();
 			fire[1].GetComponent<NewShoot1>().CancelInvoke();
+			StartCoroutine("tutle");
 			
         
 

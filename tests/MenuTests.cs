@@ -1,17 +1,12 @@
 using UnityEngine;
 using Xunit;
 
-public class MenuTests
+public class MenuTests : Scene
 {
-	public MenuTests()
-	{
-		Host.Reset();
-	}
-
 	[Fact]
 	public void Mode3level2LoadsScene8TwoSecondsAfterThePress()
 	{
-		Mainh menu = Host.Fill(new GameObject("Menu").AddComponent<Mainh>());
+		Mainh menu = Make<Mainh>();
 		Host.Run(0.1f);
 		menu.Mode3level2();
 		Assert.True(menu.Loadingpanel.activeSelf);
@@ -19,5 +14,19 @@ public class MenuTests
 		Assert.Equal(0, Application.loadedLevel);
 		Host.Run(0.1f);
 		Assert.Equal(8, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void StartGameLoadsItsLevelThreeSecondsLater()
+	{
+		MainmenuScript menu = Make<MainmenuScript>();
+		Host.Run(0.1f);
+		menu.StartGame(4);
+		Assert.True(menu.Loadingpanel.activeSelf);
+		Assert.False(menu.SelectLevel.activeSelf);
+		Host.Run(2.9f);
+		Assert.Equal(0, Application.loadedLevel);
+		Host.Run(0.1f);
+		Assert.Equal(4, Application.loadedLevel);
 	}
 }

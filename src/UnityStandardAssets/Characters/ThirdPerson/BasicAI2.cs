@@ -54,6 +54,7 @@ namespace UnityStandardAssets.Characters.ThirdPerson
 
             abccc = true;
             xyz = false;
+            StartCoroutine("FSM");
         }
 
         void Update()
@@ -104,7 +105,7 @@ namespace UnityStandardAssets.Characters.ThirdPerson
             StopCoroutine("Fail");
         }
         /// <summary>
-        /// Runs only while alive is true, and only if started elsewhere.
+        /// Started by Start; runs only while alive is true.
         /// </summary>
         IEnumerator FSM()
         {

@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+// Starts each test on an empty engine and builds objects as a scene file would.
+public abstract class Scene
+{
+	protected Scene()
+	{
+		Host.Reset();
+		MainmenuScript.LionVsTigerINT = 0;
+	}
+
+	protected static T Make<T>(GameObject on = null) where T : MonoBehaviour
+	{
+		return Host.Fill((on ?? new GameObject(typeof(T).Name)).AddComponent<T>());
+	}
+
+	// Sends a trigger from a new object with this tag, as the physics engine would.
+	protected static GameObject Hit(Component target, string tag, string message = "OnTriggerEnter")
+	{
+		GameObject other = new GameObject(tag);
+		other.tag = tag;
+		target.gameObject.SendMessage(message, other.AddComponent<BoxCollider>());
+		return other;
+	}
+
+	protected static string Printed(Action action)
+	{
+		TextWriter console = Console.Out;
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		try { action(); }
+		finally { Console.SetOut(console); }
+		return output.ToString();
+	}
+}
