@@ -25,7 +25,7 @@ namespace UnityEngine
 
 		public static void Run(float seconds)
 		{
-			for (int i = 0; i < Math.Ceiling(seconds / step - late); i++)
+			for (int i = 0; i < Math.Ceiling(seconds / step - 0.001); i++)
 				Frame();
 		}
 
