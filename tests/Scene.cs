@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityStandardAssets.Characters.ThirdPerson;
 
 // Starts each test on an empty engine and builds objects as a scene file would.
 public abstract class Scene
@@ -9,6 +10,8 @@ public abstract class Scene
 	{
 		Host.Reset();
 		MainmenuScript.LionVsTigerINT = 0;
+		BasicAI2.counter = EnmyLife.Counter = Genral.Enemycounter = 0;
+		BasicAI2.deathbool = NewShoot.chalao = NewShoot1.chalao = TankShooting.whengameover = false;
 	}
 
 	protected static T Make<T>(GameObject on = null) where T : MonoBehaviour
@@ -23,6 +26,20 @@ public abstract class Scene
 		other.tag = tag;
 		target.gameObject.SendMessage(message, other.AddComponent<BoxCollider>());
 		return other;
+	}
+
+	protected static int Children(Transform parent)
+	{
+		int count = 0;
+		try
+		{
+			for (; ; count++)
+				parent.GetChild(count);
+		}
+		catch (ArgumentOutOfRangeException)
+		{
+			return count;
+		}
 	}
 
 	protected static string Printed(Action action)
