@@ -84,17 +84,17 @@ namespace UnityEngine
 	// A plain perspective camera at its transform: vertical field of view 60°, aspect 16:9.
 	public class Camera : Behaviour
 	{
-		static readonly float height = (float)Math.Tan(Math.PI / 6), aspect = 16f / 9f;
+		static readonly float tanHalfHeight = (float)Math.Tan(Math.PI / 6), aspect = 16f / 9f;
 
 		public Vector3 WorldToViewportPoint(Vector3 position)
 		{
 			Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-			return new Vector3(0.5f + p.x / (2 * p.z * height * aspect), 0.5f + p.y / (2 * p.z * height), p.z);
+			return new Vector3(0.5f + p.x / (2 * p.z * tanHalfHeight * aspect), 0.5f + p.y / (2 * p.z * tanHalfHeight), p.z);
 		}
 
 		public Vector3 ViewportToWorldPoint(Vector3 position)
 		{
-			Vector3 p = new Vector3((position.x - 0.5f) * 2 * position.z * height * aspect, (position.y - 0.5f) * 2 * position.z * height, position.z);
+			Vector3 p = new Vector3((position.x - 0.5f) * 2 * position.z * tanHalfHeight * aspect, (position.y - 0.5f) * 2 * position.z * tanHalfHeight, position.z);
 			return transform.position + transform.rotation * p;
 		}
 	}

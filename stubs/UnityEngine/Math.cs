@@ -141,21 +141,21 @@ namespace UnityEngine
 	{
 		Vector3 local;
 		Quaternion localRotation = Quaternion.identity;
-		Transform up;
+		Transform parentTransform;
 		internal List<Transform> children = new List<Transform>();
 
 		public Vector3 localPosition { get { return local; } set { local = value; } }
 
 		public Vector3 position
 		{
-			get { return up == null ? local : up.position + up.rotation * local; }
-			set { local = up == null ? value : Quaternion.Inverse(up.rotation) * (value - up.position); }
+			get { return parentTransform == null ? local : parentTransform.position + parentTransform.rotation * local; }
+			set { local = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * (value - parentTransform.position); }
 		}
 
 		public Quaternion rotation
 		{
-			get { return up == null ? localRotation : up.rotation * localRotation; }
-			set { localRotation = up == null ? value : Quaternion.Inverse(up.rotation) * value; }
+			get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
+			set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
@@ -163,16 +163,16 @@ namespace UnityEngine
 		// Setting the parent keeps the world position and rotation.
 		public Transform parent
 		{
-			get { return up; }
+			get { return parentTransform; }
 			set
 			{
 				Vector3 p = position;
 				Quaternion r = rotation;
-				if (up != null)
-					up.children.Remove(this);
-				up = value;
-				if (up != null)
-					up.children.Add(this);
+				if (parentTransform != null)
+					parentTransform.children.Remove(this);
+				parentTransform = value;
+				if (parentTransform != null)
+					parentTransform.children.Add(this);
 				position = p;
 				rotation = r;
 			}
