@@ -77,10 +77,7 @@ public class MenuTests : Scene
 		Assert.Contains("interstitial asked for scene index 1", Printed(menu.Mode3level2));
 		Assert.True(menu.Loadingpanel.activeSelf);
 		Assert.False(menu.thirdmode.activeSelf);
-		Host.Run(1.9f);
-		Assert.Equal(0, Application.loadedLevel);
-		Host.Run(0.1f);
-		Assert.Equal(8, Application.loadedLevel);
+		LoadsAfter(2f, 8);
 	}
 
 	[Fact]
@@ -140,10 +137,7 @@ public class MenuTests : Scene
 
 		Assert.Contains("interstitial asked for scene index 1", Printed(menu.Level3));
 		Assert.True(menu.Loadingpanel.activeSelf);
-		Host.Run(1.98f);
-		Assert.Equal(0, Application.loadedLevel);
-		Host.Run(0.04f);
-		Assert.Equal(3, Application.loadedLevel);
+		LoadsAfter(2f, 3);
 	}
 
 	[Fact]
@@ -191,9 +185,6 @@ public class MenuTests : Scene
 
 		menu.StartGame(4);
 		Assert.True(menu.Loadingpanel.activeSelf);
-		Host.Run(2.9f);
-		Assert.Equal(0, Application.loadedLevel);
-		Host.Run(0.1f);
-		Assert.Equal(4, Application.loadedLevel);
+		LoadsAfter(3f, 4);
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using UnityEngine;
 using UnityStandardAssets.Characters.ThirdPerson;
+using Xunit;
 
 // Starts each test on an empty engine and builds objects as a scene file would.
 public abstract class Scene
@@ -26,6 +27,15 @@ public abstract class Scene
 		other.tag = tag;
 		target.gameObject.SendMessage(message, other.AddComponent<BoxCollider>());
 		return other;
+	}
+
+	// Runs until just before the load is due, then just past it.
+	protected static void LoadsAfter(float seconds, int scene)
+	{
+		Host.Run(seconds - 0.02f);
+		Assert.Equal(0, Application.loadedLevel);
+		Host.Run(0.04f);
+		Assert.Equal(scene, Application.loadedLevel);
 	}
 
 	protected static int Children(Transform parent)
