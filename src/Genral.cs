@@ -197,25 +197,22 @@ public class Genral : MonoBehaviour
 	IEnumerator  ToCharacter()
 	{
 		yield return new WaitForSeconds(0.8f);
+		RoboticVehicles[MainmenuScript.LionVsTigerINT].GetComponent<Rotation>().enabled = false;
 		MainmenuScript.LionVsTigerINT = 1;
 		RobotCanvas.SetActive(true);
 		RobotJoystick.SetActive(true);
 		Transformation.SetActive(false);
-		// LionVsTigerINT was already set to 1 above, so this stops Rotation on the robot, the form
-		// just entered.
-		RoboticVehicles[MainmenuScript.LionVsTigerINT].GetComponent<Rotation>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		Minimap[1].SetActive(true);
+		Time.timeScale = 1;
 
 		if (PlayerPrefs.GetInt ("RobotControllerTip") == 0)
 		{
 			RobotControlInstruction.SetActive (true);
 			Time.timeScale = 0;
 		}
-		// The car body is made non-kinematic again. Time.timeScale is then set to 1 on the same
-		// frame, which overrides the 0 set for the tip panel just above.
+		// The car body is made non-kinematic again.
 		RoboticVehicles[2].GetComponent<Rigidbody>().isKinematic = false;
-		Time.timeScale = 1;
 
 		StopCoroutine ("ToCharacter");
 	}
@@ -250,11 +247,11 @@ public class Genral : MonoBehaviour
 	IEnumerator  ToCLion()
 	{
 		yield return new WaitForSeconds(0.8f);
+		RoboticVehicles[MainmenuScript.LionVsTigerINT].GetComponent<Rotation>().enabled = false;
 		MainmenuScript.LionVsTigerINT = 0;
 		LionJoystick.SetActive(true);
 		LionCanvas.SetActive(true);
 		Transformation.SetActive(false);
-		RoboticVehicles[MainmenuScript.LionVsTigerINT].GetComponent<Rotation>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		Minimap[0].SetActive(true);
 		RoboticVehicles[2].GetComponent<Rigidbody>().isKinematic = false;
@@ -294,25 +291,24 @@ public class Genral : MonoBehaviour
 		Time.timeScale = 1;
 	}
 	/// <summary>
-	/// The 0 set for the car tip panel is immediately overwritten by timeScale 1, as in
-	/// ToCharacter.
+	/// While the car tip has not been read, it is shown with time at 0 until ContinueinstrucitonCar,
+	/// as in ToCharacter.
 	/// </summary>
 	IEnumerator  ToCAR()
 	{
 		yield return new WaitForSeconds(0.8f);
+		RoboticVehicles[MainmenuScript.LionVsTigerINT].GetComponent<Rotation>().enabled = false;
 		MainmenuScript.LionVsTigerINT = 2;
 		CarCanvas.SetActive(true);
 		Transformation.SetActive(false);
-		RoboticVehicles[MainmenuScript.LionVsTigerINT].GetComponent<Rotation>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		Minimap[2].SetActive(true);
+		Time.timeScale = 1;
 		if (PlayerPrefs.GetInt ("CarControllerTip") == 0) 
 		{
 			CArControlinstruction.SetActive (true);
 			Time.timeScale = 0;
 		}
-
-		Time.timeScale = 1;
 
 		StopCoroutine ("ToCAR");
 	}

@@ -40,6 +40,7 @@ public class MainMenu : MonoBehaviour
 		abc = PlayerPrefs.GetFloat ("score");
 		Startpanel.SetActive (true);
 		counter = 1;
+		one = two = three = four = five = six = seven = eight = nine = ten = false;
 	}
 	
 	// Update is called once per frame

@@ -19,7 +19,7 @@ public class LevelTests : Scene
 		}
 		level.LionAnimation.AddComponent<Animation>();
 		level.CharacterAnimation.AddComponent<Animation>();
-		foreach (GameObject hidden in new[] { level.LionControlInstruction, level.completepanel, level.ratepanel, level.PowerCube })
+		foreach (GameObject hidden in new[] { level.LionControlInstruction, level.RobotControlInstruction, level.CArControlinstruction, level.completepanel, level.ratepanel, level.PowerCube })
 			hidden.SetActive(false);
 		Host.Run(0.02f);
 		return level;
@@ -76,17 +76,6 @@ public class LevelTests : Scene
 		level.ratepanel.SetActive(true);
 		level.Later();
 		Assert.False(level.ratepanel.activeSelf);
-
-		Time.timeScale = 0;
-		level.ContinueinstrucitonRobot();
-		Assert.Equal(1, PlayerPrefs.GetInt("RobotControllerTip"));
-		Assert.False(level.RobotControlInstruction.activeSelf);
-		Assert.Equal(1f, Time.timeScale);
-		Time.timeScale = 0;
-		level.ContinueinstrucitonCar();
-		Assert.Equal(1, PlayerPrefs.GetInt("CarControllerTip"));
-		Assert.False(level.CArControlinstruction.activeSelf);
-		Assert.Equal(1f, Time.timeScale);
 
 		level.Restart();
 		Host.Run(0.02f);
@@ -168,6 +157,12 @@ public class LevelTests : Scene
 		Assert.Equal(1, MainmenuScript.LionVsTigerINT);
 		Assert.True(level.RobotCanvas.activeSelf && level.RobotJoystick.activeSelf && level.Minimap[1].activeSelf);
 		Assert.False(level.Transformation.activeSelf || level.RoboticVehicles[2].GetComponent<Rigidbody>().isKinematic);
+		Assert.False(level.RoboticVehicles[0].GetComponent<Rotation>().enabled);
+		Assert.True(level.RobotControlInstruction.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		level.ContinueinstrucitonRobot();
+		Assert.Equal(1, PlayerPrefs.GetInt("RobotControllerTip"));
+		Assert.False(level.RobotControlInstruction.activeSelf);
 		Assert.Equal(1f, Time.timeScale);
 		Host.Run(0.02f);
 		Assert.True(level.CharacterControler.activeSelf);
@@ -178,6 +173,11 @@ public class LevelTests : Scene
 		Host.Run(4.6f);
 		Assert.True(level.CarControler.activeSelf && level.CarCanvas.activeSelf && level.Minimap[2].activeSelf);
 		Assert.False(level.CharacterControler.activeSelf);
+		Assert.True(level.CArControlinstruction.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		level.ContinueinstrucitonCar();
+		Assert.Equal(1, PlayerPrefs.GetInt("CarControllerTip"));
+		Assert.Equal(1f, Time.timeScale);
 		level.TransformToLion();
 		Host.Run(4.6f);
 		Assert.True(level.LionControler.activeSelf && level.LionCanvas.activeSelf && level.Minimap[0].activeSelf);

@@ -138,6 +138,12 @@ public class MenuTests : Scene
 		Assert.Contains("interstitial asked for scene index 1", Printed(menu.Level3));
 		Assert.True(menu.Loadingpanel.activeSelf);
 		LoadsAfter(2f, 3);
+		Application.LoadLevel(0);
+		Host.Run(0.02f);
+		menu = Make<MainMenu>();
+		Host.Run(0.02f);
+		menu.Level2();
+		LoadsAfter(2f, 2);
 	}
 
 	[Fact]
