@@ -618,9 +618,9 @@ public class Genral : MonoBehaviour
 	public void Resum()
 	{
 		Minimap[MainmenuScript.LionVsTigerINT].SetActive(true);
-		CarCanvas.SetActive(true);
-		RobotCanvas.SetActive(true);
-		LionCanvas.SetActive(true);
+		CarCanvas.SetActive(MainmenuScript.LionVsTigerINT == 2);
+		RobotCanvas.SetActive(MainmenuScript.LionVsTigerINT == 1);
+		LionCanvas.SetActive(MainmenuScript.LionVsTigerINT == 0);
 		AudioListener.pause = false;
 		Time.timeScale = 1;
 		pausepanel.SetActive(false);

@@ -37,8 +37,8 @@ public class NewShoot : MonoBehaviour
         // Uses last frame's chalao, so firing starts one frame after the distance check.
         if (chalao)
         {
-            // A new Sho starts every frame in range, so fire rate follows frame rate, with each
-            // shot 0.3 s late.
+            // A new Sho starts every frame in range; the first to fire stops the rest, so one shot
+            // leaves about every 0.3 s.
             StartCoroutine("Sho");
         }
         float dist = Vector3.Distance(gameObject.transform.position, Targetplayer.position);

@@ -13,10 +13,7 @@ public class NewShoot1 : MonoBehaviour
     public float shootForce;
     public Transform shootPosition;
     public GameObject ExplotionPostion;
-    /// <summary>
-    /// Static, so one in-range shooter turns on firing for every NewShoot1.
-    /// </summary>
-    public static bool chalao;
+    public bool chalao;
     GameObject EnemyBullet;
 
     public Transform Targetplayer;
@@ -55,7 +52,7 @@ public class NewShoot1 : MonoBehaviour
     IEnumerator Sho()
     {
         ExplotionPostion.SetActive(true);
-        // Longer muzzle delay than NewShoot; a shot still starts every frame in range.
+        // Longer muzzle delay than NewShoot; as there, the first Sho to fire stops the rest.
         yield return new WaitForSeconds(0.5f);
         Fire();
         StopCoroutine("Sho");

@@ -24,6 +24,8 @@ public class OFFSCreen : MonoBehaviour
     void Update()
     {
         PlayerQuad = target[MainmenuScript.LionVsTigerINT].transform;
+        // Measured from its fixed local offset above its parent, not from last frame's pinned spot.
+        gameObject.transform.localPosition = new Vector3(0,46,0);
 
         float dist = Vector3.Distance(PlayerQuad.position, transform.position);
 
@@ -33,8 +35,6 @@ public class OFFSCreen : MonoBehaviour
         }
         else
         {
-            // Within range it snaps back to a fixed local offset above its parent.
-            gameObject.transform.localPosition = new Vector3(0,46,0);
             abc = false;
         }
         if (abc)

@@ -29,9 +29,8 @@ public class People2 : MonoBehaviour {
 
 
 
-        // Only exactly 10 triggers; counter keeps rising past it, but by then abc already blocks
-        // the reaction.
-        if (counter ==10 )
+        // The tenth hit triggers, also when two hits in one step take counter past 10.
+        if (counter >=10 )
         {
          
             abc = true;
@@ -40,7 +39,7 @@ public class People2 : MonoBehaviour {
             gameObject.GetComponent<People>().enabled = false;
             gameObject.GetComponent<NewShoot1>().enabled = false;
             gameObject.GetComponent<Rigidbody>().isKinematic = true;
-            // Runs every frame while counter stays 10, stacking Del coroutines until destroy.
+            // Runs every frame from then on, stacking Del coroutines until destroy.
             StartCoroutine("Del");
 
         }

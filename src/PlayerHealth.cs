@@ -33,7 +33,7 @@ public class PlayerHealth : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(PlayrHealth.fillAmount ==0)
+		if(PlayrHealth.fillAmount < 0.001f)
         {
             Joystick.SetActive(false);
             minimap.SetActive(false);

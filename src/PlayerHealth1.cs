@@ -35,7 +35,7 @@ public class PlayerHealth1 : MonoBehaviour {
     // Update is called once per frame
     void Update () {
 		// Over restarts every frame at zero until it refills the bar 4 s later.
-		if(PlayrHealth.fillAmount ==0)
+		if(PlayrHealth.fillAmount < 0.001f)
         {
             CAr.GetComponent<Rigidbody>().isKinematic = true;
             minimap.SetActive(false);

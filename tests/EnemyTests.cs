@@ -153,6 +153,11 @@ public class EnemyTests : Scene
 		Animation clips = body.AddComponent<Animation>();
 		NewShoot1 pedestrian = Make<NewShoot1>(body);
 		pedestrian.target[1].transform.position = new Vector3(0, 0, 31);
+		GameObject other = new GameObject("FarPedestrian");
+		other.AddComponent<Animation>();
+		other.transform.position = new Vector3(0, 0, 100);
+		NewShoot1 far = Make<NewShoot1>(other);
+		far.shootPosition = other.transform;
 		Host.Run(0.7f);
 		Assert.True(clips.IsPlaying("idle"));
 		Assert.Equal(0, Children(bullets.transform));
@@ -160,6 +165,7 @@ public class EnemyTests : Scene
 		Host.Run(0.6f);
 		Assert.True(clips.IsPlaying("shoott"));
 		Assert.True(Children(bullets.transform) > 0);
+		Assert.Equal(0f, bullets.transform.GetChild(0).position.z);
 	}
 
 	[Fact]

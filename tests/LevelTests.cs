@@ -64,6 +64,7 @@ public class LevelTests : Scene
 		level.Resum();
 		Assert.False(level.pausepanel.activeSelf || AudioListener.pause);
 		Assert.True(level.LionCanvas.activeSelf && level.Minimap[0].activeSelf);
+		Assert.False(level.RobotCanvas.activeSelf || level.CarCanvas.activeSelf);
 		Assert.Equal(1f, Time.timeScale);
 
 		level.ToggleSound();

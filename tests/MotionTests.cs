@@ -28,16 +28,20 @@ public class MotionTests : Scene
 	{
 		MainmenuScript.LionVsTigerINT = 2;
 		OFFSCreen marker = Make<OFFSCreen>();
-		marker.transform.position = new Vector3(0, 0, 180);
+		Transform goal = new GameObject("Goal").transform;
+		goal.position = new Vector3(300, -346, 100);
+		marker.transform.parent = goal;
+		marker.cam[2].transform.position = new Vector3(0, 0, -10);
+		for (int frame = 0; frame < 2; frame++)
+		{
+			Host.Run(0.02f);
+			Vector3 seen = marker.cam[2].WorldToViewportPoint(marker.transform.position);
+			Assert.InRange(seen.x, 0.999f, 1.001f);
+			Assert.InRange(seen.y, -0.001f, 0.001f);
+		}
+		goal.position = new Vector3(0, -46, 180);
 		Host.Run(0.02f);
 		Assert.Equal(46f, marker.transform.localPosition.y);
-		marker.cam[2].transform.position = new Vector3(0, 0, -10);
-		marker.target[2].transform.position = new Vector3(-200, 0, 0);
-		marker.transform.position = new Vector3(1000, -500, 200);
-		Host.Run(0.02f);
-		Vector3 seen = marker.cam[2].WorldToViewportPoint(marker.transform.position);
-		Assert.InRange(seen.x, 0.999f, 1f);
-		Assert.InRange(seen.y, 0f, 0.001f);
 	}
 
 	[Fact]

@@ -12,7 +12,7 @@ public abstract class Scene
 		Host.Reset();
 		MainmenuScript.LionVsTigerINT = 0;
 		BasicAI2.counter = EnmyLife.Counter = Genral.Enemycounter = 0;
-		BasicAI2.deathbool = NewShoot.chalao = NewShoot1.chalao = TankShooting.whengameover = false;
+		BasicAI2.deathbool = NewShoot.chalao = TankShooting.whengameover = false;
 	}
 
 	protected static T Make<T>(GameObject on = null) where T : MonoBehaviour
