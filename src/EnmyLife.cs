@@ -9,18 +9,18 @@ public class EnmyLife : MonoBehaviour {
 	
 	public float healthh;
 
-	bool healtyh;
+	bool draining;
 
 
 	void FixedUpdate()
 	{
-		if(healtyh)
+		if(draining)
 		{
 			
 			// Lerp(0, 15, dt) is 15 * dt for steps under one second; at a 0.02 s fixed step that
 			// is 0.3 per step, about 15 health per second.
 			healthh -= Mathf.Lerp(0, 15, Time.deltaTime);
-			StartCoroutine("GGG");
+			StartCoroutine("StopDraining");
 
 		}
 
@@ -28,13 +28,13 @@ public class EnmyLife : MonoBehaviour {
 		
 	}
 
-	IEnumerator GGG()
+	IEnumerator StopDraining()
 
 	{
-		// Draining stops three seconds after the earliest running GGG began.
+		// Draining stops three seconds after the earliest running StopDraining began.
 		yield return new WaitForSeconds(3.0f);
-		healtyh = false;
-		StopCoroutine("GGG");
+		draining = false;
+		StopCoroutine("StopDraining");
 	}
 		
 
@@ -59,7 +59,7 @@ public class EnmyLife : MonoBehaviour {
 		
 		{
 			
-			healtyh = false;
+			draining = false;
 			Enemy.SetBool("death",true);
 			Enemy.SetBool("idle",false);
 
@@ -92,7 +92,7 @@ public class EnmyLife : MonoBehaviour {
 		if(col.gameObject.tag == "Fire")
 		{
 
-			healtyh = true;
+			draining = true;
 
 
 

@@ -27,7 +27,7 @@ public class MainMenu : MonoBehaviour
 	public UnityEngine.UI.Text scoretxt;
 
 
-	private float abc;
+	private float score;
 	public GameObject Playbtn;
 	public GameObject unlockbtn;
 
@@ -37,7 +37,7 @@ public class MainMenu : MonoBehaviour
 	void Start ()
 	{
 
-		abc = PlayerPrefs.GetFloat ("score");
+		score = PlayerPrefs.GetFloat ("score");
 		Startpanel.SetActive (true);
 		counter = 1;
 		one = two = three = four = five = six = seven = eight = nine = ten = false;
@@ -48,8 +48,8 @@ public class MainMenu : MonoBehaviour
 	{  
 		// Reloaded every frame so the text reflects Unlock's deduction at once; shown truncated,
 		// so 499.9 displays as 499.
-		abc = PlayerPrefs.GetFloat ("score");
-		scoretxt.text = ((int)abc).ToString();
+		score = PlayerPrefs.GetFloat ("score");
+		scoretxt.text = ((int)score).ToString();
 
 
 		// Wraps the carousel: stepping back from 1 lands on 2, and stepping past 2 lands on 1.
@@ -275,11 +275,11 @@ public class MainMenu : MonoBehaviour
 		
 		// Unlocking entry 2 costs 500 points: a score of 730 becomes 230, and car2 is saved as 2,
 		// which Update reads to show Playbtn.
-		if (abc >= 500 & counter == 2) {
+		if (score >= 500 & counter == 2) {
 			
-			abc = abc - 500;
+			score = score - 500;
 			PlayerPrefs.SetInt ("car2", 2);
-			PlayerPrefs.SetFloat ("score", abc);
+			PlayerPrefs.SetFloat ("score", score);
 			
 			
 		}

@@ -61,13 +61,13 @@ public class NRange : MonoBehaviour {
 
 
 
-    IEnumerator tutle()
+    IEnumerator StopLooking()
     {
 
         yield return new WaitForSeconds(1.0f);
 		Enemy.GetComponent<LookAtt>().enabled = false;
 
-        StopCoroutine("tutle");
+        StopCoroutine("StopLooking");
     }
 
     void OnTriggerExit(Collider col)
@@ -86,7 +86,7 @@ public class NRange : MonoBehaviour {
 			// repeat.
 			fire[0].GetComponent<NewShoot1>().CancelInvoke();
 			fire[1].GetComponent<NewShoot1>().CancelInvoke();
-			StartCoroutine("tutle");
+			StartCoroutine("StopLooking");
 			
         
 

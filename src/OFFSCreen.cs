@@ -8,7 +8,7 @@ public class OFFSCreen : MonoBehaviour
 {
     public Camera[] cam;
 
-    private bool abc;
+    private bool farAway;
 
     public Transform PlayerQuad;
     public GameObject[] target;
@@ -31,13 +31,13 @@ public class OFFSCreen : MonoBehaviour
 
         if (dist > 180)
         {
-            abc = true;
+            farAway = true;
         }
         else
         {
-            abc = false;
+            farAway = false;
         }
-        if (abc)
+        if (farAway)
         {
             Vector3 pos = cam[MainmenuScript.LionVsTigerINT].WorldToViewportPoint(transform.position);
 

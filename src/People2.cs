@@ -9,7 +9,7 @@ using UnityEngine;
 public class People2 : MonoBehaviour {
 
     int counter;
-    bool abc;
+    bool dead;
     public Transform Targetplayer;
     public GameObject[] target;
     // Use this for initialization
@@ -33,7 +33,7 @@ public class People2 : MonoBehaviour {
         if (counter >=10 )
         {
          
-            abc = true;
+            dead = true;
             gameObject.GetComponent<Animation>().Play("die");
             gameObject.GetComponent<LookAtt>().enabled = false;
             gameObject.GetComponent<People>().enabled = false;
@@ -56,7 +56,7 @@ public class People2 : MonoBehaviour {
         {
             // Counted even after death begins.
             counter++;
-            if (!abc)
+            if (!dead)
             {
                 // First hit switches from walking to facing and shooting the player.
                 gameObject.GetComponent<LookAtt>().enabled = true;
@@ -68,10 +68,10 @@ public class People2 : MonoBehaviour {
         }
         if (col.gameObject.tag == ("car"))
         {
-            if (!abc)
+            if (!dead)
             {
 
-                abc = true;
+                dead = true;
                 gameObject.GetComponent<Animation>().Play("die");
                 gameObject.GetComponent<LookAtt>().enabled = false;
                 gameObject.GetComponent<People>().enabled = false;
@@ -88,9 +88,9 @@ public class People2 : MonoBehaviour {
     /// </summary>
     void OnParticleCollision(GameObject other)
     {
-        if (!abc)
+        if (!dead)
         {
-            abc = true;
+            dead = true;
             gameObject.GetComponent<Animation>().Play("die");
             gameObject.GetComponent<LookAtt>().enabled = false;
             gameObject.GetComponent<People>().enabled = false;

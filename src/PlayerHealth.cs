@@ -62,15 +62,15 @@ public class PlayerHealth : MonoBehaviour {
             Destroy(col.gameObject);
             PlayrHealth.fillAmount -= playerhealth;
             // Each hit restarts the spark hide timer; overlapping timers may hide it early.
-            StartCoroutine("UUut");
+            StartCoroutine("HideSpark");
 
         }
     }
-    IEnumerator UUut()
+    IEnumerator HideSpark()
     {
         yield return new WaitForSeconds(0.5f);
         sparkparticle.SetActive(false);
-        StopCoroutine("UUut");
+        StopCoroutine("HideSpark");
 
     }
     IEnumerator Over()

@@ -36,10 +36,10 @@ public class Timer : MonoBehaviour {
             Text.enabled = false;
             // Resetting to 0 stops repeat ads: the next frame ticks below zero only with timeScale
             // above 0.
-            Resettimre();
+            ResetTimer();
         }
 	}
-    void Resettimre()
+    void ResetTimer()
     {
         timer = 0;
         Time.timeScale = 0;

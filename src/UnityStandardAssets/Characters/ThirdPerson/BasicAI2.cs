@@ -24,8 +24,8 @@ namespace UnityStandardAssets.Characters.ThirdPerson
         public GameObject EnmyDestroy;
 
         public GameObject cubee;
-        private bool abccc;
-        private bool xyz;
+        private bool living;
+        private bool dying;
 
         public GameObject R2;
 
@@ -52,8 +52,8 @@ namespace UnityStandardAssets.Characters.ThirdPerson
             
             deathbool = false;
 
-            abccc = true;
-            xyz = false;
+            living = true;
+            dying = false;
             StartCoroutine("FSM");
         }
 
@@ -69,9 +69,9 @@ namespace UnityStandardAssets.Characters.ThirdPerson
                 gameObject.GetComponent<Animation>().Stop("run");
                 state = State.NONE;
                 deathbool = true;
-                xyz = true;
+                dying = true;
                 Destroy(cubee);
-                abccc = false;
+                living = false;
                 chasespeed = 0;
                 patrolspeed = 0;
                 // Runs every frame while health is 0, so Complete starts once per frame until the
@@ -83,8 +83,8 @@ namespace UnityStandardAssets.Characters.ThirdPerson
         IEnumerator Complete()
         {
             yield return new WaitForSeconds(3f);
-            xyz = false;
-            abccc = true;
+            dying = false;
+            living = true;
             counter++;
             // Counted once per started coroutine, and several start while health stays at 0, so
             // both counters can rise by more than one per enemy.
@@ -120,7 +120,7 @@ namespace UnityStandardAssets.Characters.ThirdPerson
                         Chase();
                         break;
                     case State.IDLE:
-                        IDLee();
+                        Idle();
                         break;
 
                     case State.NONE:
@@ -145,7 +145,7 @@ namespace UnityStandardAssets.Characters.ThirdPerson
         {
             gameObject.GetComponent<Animation>().Play("run");
         }
-        void IDLee()
+        void Idle()
         {
             gameObject.GetComponent<Animation>().Play("idle");
         }
