@@ -7,7 +7,6 @@ public class GlowButton : MonoBehaviour
 	//======================
 	// Private
 	//======================
-	private GlowButton bounceObject;
 	private Vector3 startPosition;
 	//======================
 	// Public
@@ -21,8 +20,7 @@ public class GlowButton : MonoBehaviour
 	void Start () 
 	{
 		// set internal values
-		bounceObject = this;
-		startPosition = bounceObject.transform.position;
+		startPosition = transform.position;
 
 	}
 	
@@ -36,7 +34,7 @@ public class GlowButton : MonoBehaviour
 		{            
 			// The offset is MoveRange·sin(t·MoveSpeed). With the defaults it swings ±2 units over
 			// a period of about 12.6 s, based on time since the level loaded.
-			bounceObject.transform.position = startPosition + MoveVector * (MoveRange * Mathf.Sin(Time.timeSinceLevelLoad * MoveSpeed));
+			transform.position = startPosition + MoveVector * (MoveRange * Mathf.Sin(Time.timeSinceLevelLoad * MoveSpeed));
 		}
 	}
 

@@ -8,8 +8,7 @@ public class Movie : MonoBehaviour {
 
 
 	void Start () {
-		// -1 is SleepTimeout.NeverSleep, so the screen stays on.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Time.timeScale = 1;
 
 		for (int i = 0; i < Arreay.Length; i++) {

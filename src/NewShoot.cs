@@ -64,8 +64,8 @@ public class NewShoot : MonoBehaviour
     void Fire()
     {
         ExplotionPostion.SetActive(false);
-        Rigidbody shootClone = Instantiate(prefabBullet, shootPosition.transform.position, shootPosition.rotation) as Rigidbody;
-        shootClone.GetComponent<Rigidbody>().AddForce(shootPosition.forward * shootForce);
+        Rigidbody shootClone = Instantiate(prefabBullet, shootPosition.position, shootPosition.rotation);
+        shootClone.AddForce(shootPosition.forward * shootForce);
         // Parenting under EnemyBullet keeps bullets grouped; Start throws later if that object is
         // missing.
         shootClone.transform.parent = EnemyBullet.transform;

@@ -61,8 +61,8 @@ public class NewShoot1 : MonoBehaviour
     void Fire()
     {
         ExplotionPostion.SetActive(false);
-        Rigidbody shootClone = Instantiate(prefabBullet, shootPosition.transform.position, shootPosition.rotation) as Rigidbody;
-        shootClone.GetComponent<Rigidbody>().AddForce(shootPosition.forward * shootForce);
+        Rigidbody shootClone = Instantiate(prefabBullet, shootPosition.position, shootPosition.rotation);
+        shootClone.AddForce(shootPosition.forward * shootForce);
         shootClone.transform.parent = EnemyBullet.transform;
      
     }

@@ -73,7 +73,7 @@ public class TankShooting : MonoBehaviour
 			m_Fired = true;
 			
 			// Create an instance of the shell and store a reference to it's rigidbody.
-			shellInstance = Instantiate (m_Shell, m_FireTransform.position, m_FireTransform.rotation) as Rigidbody;
+			shellInstance = Instantiate (m_Shell, m_FireTransform.position, m_FireTransform.rotation);
 			
 			// Set the shell's velocity to the launch force in the fire position's forward direction.
 			shellInstance.velocity = m_CurrentLaunchForce * m_FireTransform.forward; 
@@ -93,7 +93,7 @@ public class TankShooting : MonoBehaviour
 			m_Fired = true;
 			
 			// Create an instance of the shell and store a reference to it's rigidbody.
-			shellInstance = Instantiate (m_Shell, m_FireTransform.position, m_FireTransform.rotation) as Rigidbody;
+			shellInstance = Instantiate (m_Shell, m_FireTransform.position, m_FireTransform.rotation);
 			
 			// Set the shell's velocity to the launch force in the fire position's forward direction.
 			shellInstance.velocity = m_CurrentLaunchForce * m_FireTransform.forward; 
